@@ -152,6 +152,7 @@ namespace MinoVel
             this.tsbHelp.Padding = new System.Windows.Forms.Padding(0, 5, 0, 5);
             this.tsbHelp.Size = new System.Drawing.Size(110, 37);
             this.tsbHelp.Text = "ヘルプ";
+            this.tsbHelp.Click += new System.EventHandler(this.tsbtnHelp_Click);
             // 
             // dlgPrint
             // 

@@ -81,6 +81,8 @@ namespace MinoVel
                 this.flxKotobaHyoka[i].Cols[2].Style.Font = new Font(this._Doc.GetFontName(), this.flxKotobaHyoka[i].Font.Size);
             }
             this.flxKotobaKekka.DrawMode = DrawModeEnum.OwnerDraw;
+            this.flxKotobaKekka.Styles.Add("CustomHoka");
+            this.flxKotobaKekka.Styles["CustomHoka"].BackColor = Color.LightGray;
         }
 
         /// <summary>
@@ -1047,6 +1049,7 @@ namespace MinoVel
                     fGrid.Row++;
                 }
             }
+            OnKotobaGokei();
             fGrid.Focus();
         }
 
@@ -1081,6 +1084,7 @@ namespace MinoVel
                     fGrid.Row++;
                 }
             }
+            OnKotobaGokei();
             fGrid.Focus();
         }
 
@@ -1114,6 +1118,7 @@ namespace MinoVel
                     fGrid.Row++;
                 }
             }
+            OnKotobaGokei();
             fGrid.Focus();
         }
 
@@ -1148,6 +1153,7 @@ namespace MinoVel
                     fGrid.Row++;
                 }
             }
+            OnKotobaGokei();
             fGrid.Focus();
         }
     }

@@ -93,6 +93,7 @@ namespace MinoVel
 			this.tsbtnHelp.Size = new System.Drawing.Size(110, 37);
 			this.tsbtnHelp.Text = "ヘルプ";
 			this.tsbtnHelp.ToolTipText = "オンラインヘルプを表示します";
+			this.tsbtnHelp.Click += new System.EventHandler(this.tsbtnHelp_Click);
 			// 
 			// grpShinroKibo
 			// 

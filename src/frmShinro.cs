@@ -335,6 +335,26 @@ namespace MinoVel
 			}
 		}
 
+		private void tsbtnHelp_Click( object sender, EventArgs e)
+		{
+			this.OnHelpClick();
+		}
+
+		/// <summary>
+		/// オンラインヘルプを表示するメソッド
+		/// </summary>
+		private void OnHelpClick()
+		{
+			try
+			{
+				System.Diagnostics.Process.Start( "http://help.example/");
+			}
+			catch
+			{
+				MessageBox.Show( "インターネットに接続していない環境、または不正な環境のために表示することができません", "接続不可", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+			}
+		}
+
 		private void tsbtnPrint_Click( object sender, EventArgs e)
 		{
 			this.OnFilePrint();
