@@ -215,7 +215,8 @@ namespace C1.Win.C1FlexGrid
 			Cols = new ColumnCollection();
 			Cols._Columns.Add(new Column(this, 0));
 
-			CellValueNeeded += (s, e) => e.Value = _Cells[e.RowIndex + 1, e.ColumnIndex + 1];
+			// The view gets text, so that its editor hands every typed text to ValidateEdit unparsed.
+			CellValueNeeded += (s, e) => e.Value = Convert.ToString(_Cells[e.RowIndex + 1, e.ColumnIndex + 1]);
 			CellValuePushed += OnValuePushed;
 			CellBeginEdit += OnBeginEdit;
 			CellValidating += OnValidating;
@@ -290,7 +291,6 @@ namespace C1.Win.C1FlexGrid
 					column.Width = width;
 					column.ReadOnly = parts[2].Contains("R");
 					column.SortMode = DataGridViewColumnSortMode.NotSortable;
-					column.ValueType = typeof(string);
 					Columns.Add(column);
 				}
 				ResizeCells(Rows.Count);
