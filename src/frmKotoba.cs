@@ -274,7 +274,7 @@ namespace MinoVel
                 else
                 {
                     this.flxKotobaHyoka[this.tabKotoba.SelectedIndex - 1].Select(this.flxKotobaHyoka[this.tabKotoba.SelectedIndex - 1].Row, this.flxKotobaHyoka[this.tabKotoba.SelectedIndex - 1].Col, this.flxKotobaHyoka[this.tabKotoba.SelectedIndex - 1].Rows.Count - 1, this.flxKotobaHyoka[this.tabKotoba.SelectedIndex - 1].Cols.Count - 1, false);
-                    this.flxKotobaHyoka[this.tabKotoba.SelectedIndex - 1].Clip = clip.GetData(DataFormats.Text).ToString().TrimEnd('\n').TrimEnd('\r');
+                    this.flxKotobaHyoka[this.tabKotoba.SelectedIndex - 1].Clip = clip.GetData(DataFormats.UnicodeText).ToString().TrimEnd('\n').TrimEnd('\r');
                     this.flxKotobaHyoka[this.tabKotoba.SelectedIndex - 1].Select(this.flxKotobaHyoka[this.tabKotoba.SelectedIndex - 1].Row, this.flxKotobaHyoka[this.tabKotoba.SelectedIndex - 1].Col);
                 }
                 // Totals are recomputed once here, because CellChanged skipped them while

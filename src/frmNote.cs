@@ -283,7 +283,7 @@ namespace MinoVel
                 // The selection runs to the grid's last cell so pasted text fills from the cursor.
                 // The trailing line break OnCopy adds is trimmed first, or it would count as one
                 // more, empty row.
-                flxBiko.Clip = ClipBoard.GetData(DataFormats.Text).ToString().TrimEnd('\n').TrimEnd('\r');
+                flxBiko.Clip = ClipBoard.GetData(DataFormats.UnicodeText).ToString().TrimEnd('\n').TrimEnd('\r');
                 // Collapses the selection back to the single cursor cell after the paste.
                 flxBiko.Select(flxBiko.Row, flxBiko.Col);
                 r = true;

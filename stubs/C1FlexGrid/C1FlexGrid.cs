@@ -223,6 +223,7 @@ namespace C1.Win.C1FlexGrid
 			CellPainting += OnPainting;
 			CurrentCellChanged += OnCurrentCellChanged;
 			SelectionChanged += OnSelectionChanged;
+			EditingControlShowing += OnEditorShowing;
 		}
 
 		public CellStyleCollection Styles { get; private set; }
@@ -555,7 +556,7 @@ namespace C1.Win.C1FlexGrid
 			if (IsCurrentCellInEditMode && !EndEdit())
 				return true;
 			var args = new KeyPressEventArgs('\r');
-			OnKeyPress(args);
+			base.OnKeyPress(args);
 			if (args.Handled)
 				return true;
 			if (KeyActionEnter == KeyActionEnum.MoveAcross && _Col + 1 < Cols.Count)
@@ -563,6 +564,41 @@ namespace C1.Win.C1FlexGrid
 			else if (KeyActionEnter != KeyActionEnum.MoveAcross && _Row + 1 < Rows.Count)
 				Row = _Row + 1;
 			return true;
+		}
+
+		void OnEditorShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
+		{
+			// Mono hands Enter in the editor to the editor alone, not to the grid's dialog keys.
+			e.Control.KeyDown -= OnEditorKeyDown;
+			e.Control.KeyDown += OnEditorKeyDown;
+		}
+
+		void OnEditorKeyDown(object sender, KeyEventArgs e)
+		{
+			if (e.KeyData == Keys.Enter)
+				e.Handled = OnEnterKey();
+		}
+
+		protected override bool ProcessKeyEventArgs(ref Message m)
+		{
+			// Mono's grid opens the editor on any key message, a key going up or Ctrl alone
+			// included, so those are dropped and the keys pressed with Ctrl go to the grid's keys.
+			const int WM_KEYDOWN = 0x100, WM_KEYUP = 0x101;
+			Keys key = (Keys)(int)m.WParam & Keys.KeyCode;
+			if (IsCurrentCellInEditMode)
+				return base.ProcessKeyEventArgs(ref m);
+			if (m.Msg == WM_KEYUP || key == Keys.ControlKey || key == Keys.ShiftKey || key == Keys.Menu)
+				return true;
+			if ((ModifierKeys & Keys.Control) != 0)
+				return m.Msg != WM_KEYDOWN || ProcessDataGridViewKey(new KeyEventArgs(key | ModifierKeys));
+			return base.ProcessKeyEventArgs(ref m);
+		}
+
+		protected override void OnKeyPress(KeyPressEventArgs e)
+		{
+			// Ctrl+C and Ctrl+V arrive as control characters too, which must not open the editor.
+			if (!char.IsControl(e.KeyChar))
+				base.OnKeyPress(e);
 		}
 
 		protected override bool ProcessDialogKey(Keys keyData)
@@ -587,7 +623,7 @@ namespace C1.Win.C1FlexGrid
 				if (data != null && data.GetDataPresent(DataFormats.Text))
 				{
 					Select(_Row, _Col, Rows.Count - 1, Cols.Count - 1, false);
-					Clip = data.GetData(DataFormats.Text).ToString().TrimEnd('\n').TrimEnd('\r');
+					Clip = data.GetData(DataFormats.UnicodeText).ToString().TrimEnd('\n').TrimEnd('\r');
 					Select(_Row, _Col);
 				}
 				return true;
