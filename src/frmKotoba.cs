@@ -409,7 +409,7 @@ namespace MinoVel
                         {
                             f[e.Row, e.Col] = 0;
                         }
-                        else if (this._PasteFlag)
+                        else
                         {
                             // Pasted values skip ValidateEdit, so the same 0 to 300 range is
                             // applied here. Out-of-range values become 0.

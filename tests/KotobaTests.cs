@@ -109,6 +109,9 @@ namespace MinoVel.Tests
                 Assert.Equal(2, absences[7, 2]);
                 Assert.Null(absences[8, 3]);
                 Assert.Equal(5, absences[9, 2]);
+                absences.Select(1, 3, 1, 3, false);
+                absences.Clip = "500";
+                Assert.Equal(0, absences[1, 3]);
             }
         }
 
