@@ -596,7 +596,8 @@ namespace C1.Win.C1FlexGrid
 
 		protected override void OnKeyPress(KeyPressEventArgs e)
 		{
-			// Ctrl+C and Ctrl+V arrive as control characters too, which must not open the editor.
+			// Enter's '\r' came to KeyPress through OnEnterKey already; a control character must not
+			// come a second time, or the forms' handlers move the cursor twice.
 			if (!char.IsControl(e.KeyChar))
 				base.OnKeyPress(e);
 		}
