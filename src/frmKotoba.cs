@@ -322,9 +322,9 @@ namespace MinoVel
         }
 
         /// <summary>
-        /// Recomputes the total for the current column or tab only. Absence tab: column 3 maps to
-        /// flxKotobaKekkaGokei row 1, so row = Col - 2. Evaluation tabs: counts status-1 students
-        /// into flxShutoku at the tab index row.
+        /// Recomputes the totals of the current tab. Absence tab: the class total of each of the
+        /// three term columns 3 to 5, whatever the cursor's column, into flxKotobaKekkaGokei rows 1
+        /// to 3. Evaluation tabs: counts status-1 students into flxShutoku at the tab index row.
         /// </summary>
         void OnKotobaGokei()
         {
@@ -332,15 +332,19 @@ namespace MinoVel
 
             if (this.tabKotoba.SelectedIndex == 0)
             {
-                for (int i = 0; i < 45; i++)
+                for (int j = 3; j < 6; j++)
                 {
-                    // Null cells belong to rows with no student and are skipped.
-                    if (this.flxKotobaKekka[i + 1, this.flxKotobaKekka.Col] != null)
+                    ShutokuTanni = 0;
+                    for (int i = 0; i < 45; i++)
                     {
-                        ShutokuTanni += Convert.ToInt32(this.flxKotobaKekka[i + 1, this.flxKotobaKekka.Col]);
+                        // Null cells belong to rows with no student and are skipped.
+                        if (this.flxKotobaKekka[i + 1, j] != null)
+                        {
+                            ShutokuTanni += Convert.ToInt32(this.flxKotobaKekka[i + 1, j]);
+                        }
                     }
+                    this.flxKotobaKekkaGokei[j - 2, 1] = ShutokuTanni;
                 }
-                this.flxKotobaKekkaGokei[this.flxKotobaKekka.Col - 2, 1] = ShutokuTanni;
             }
             else
             {

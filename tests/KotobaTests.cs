@@ -116,6 +116,25 @@ namespace MinoVel.Tests
         }
 
         [Fact]
+        public void PasteAcrossTheThreeTermsGivesEachTermsClassTotal()
+        {
+            using (var form = Helpers.Shown(new frmKotoba(Helpers.OpenSample(), 2)))
+            {
+                var absences = Grid(form, "flxKotobaKekka");
+                Clipboard.SetDataObject("1\t2\t3");
+                foreach (int col in new[] { 3, 1 })
+                {
+                    absences.Select(1, col);
+                    Helpers.Get<ToolStripMenuItem>(form, "cntMenuPaste").PerformClick();
+                    for (int term = 1; term <= 3; term++)
+                        Assert.Equal(Enumerable.Range(1, 45).Sum(row => System.Convert.ToInt32(absences[row, term + 2])), Grid(form, "flxKotobaKekkaGokei")[term, 1]);
+                }
+                Assert.Equal(3, absences[1, 3]);
+                Assert.Equal(2, absences[1, 4]);
+            }
+        }
+
+        [Fact]
         public void SubjectSheetAsksForTheTermThenPreviewsOrPrintsIt()
         {
             clsDocument doc = Helpers.OpenSample();
