@@ -389,6 +389,8 @@ namespace MinoVel
             printDoc.DefaultPageSettings.Landscape = true;
             try
             {
+                // Mono keeps a print's controller on printDoc; setting Document again gives it the preview's.
+                dlgPreview.Document = printDoc;
                 dlgPreview.ShowDialog(this);
             }
             catch (Exception e2)
@@ -413,6 +415,8 @@ namespace MinoVel
                 printDoc.PrinterSettings.PrinterName = dlgPrint.PrinterSettings.PrinterName;
                 try
                 {
+                    // Mono keeps the preview's controller on printDoc; a print needs its own.
+                    printDoc.PrintController = new StandardPrintController();
                     printDoc.Print();
                 }
                 catch (Exception e2)

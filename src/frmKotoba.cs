@@ -564,6 +564,8 @@ namespace MinoVel
                     this.printDoc.DocumentName = Convert.ToString(this.printGakki + 1) + "学期　言葉による評価";
                     try
                     {
+                        // Mono keeps a print's controller on printDoc; setting Document again gives it the preview's.
+                        this.dlgPreview.Document = this.printDoc;
                         this.dlgPreview.ShowDialog(this);
                     }
                     catch (Exception x)
@@ -591,6 +593,8 @@ namespace MinoVel
                 this.printDoc.PrinterSettings.PrinterName = this.dlgPrint.PrinterSettings.PrinterName;
                 try
                 {
+                    // Mono keeps the preview's controller on printDoc; a print needs its own.
+                    this.printDoc.PrintController = new StandardPrintController();
                     this.printDoc.Print();
                 }
                 catch (Exception x)

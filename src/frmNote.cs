@@ -320,6 +320,8 @@ namespace MinoVel
             
             try
             {
+                // Mono keeps a print's controller on printDoc; setting Document again gives it the preview's.
+                dlgPreview.Document = printDoc;
                 dlgPreview.ShowDialog(this);
             }
             catch (Exception ex)
@@ -345,6 +347,8 @@ namespace MinoVel
                 printDoc.PrinterSettings.PrinterName = dlgPrint.PrinterSettings.PrinterName;
                 try
                 {
+                    // Mono keeps the preview's controller on printDoc; a print needs its own.
+                    printDoc.PrintController = new StandardPrintController();
                     printDoc.Print();
                 }
                 catch (Exception ex)

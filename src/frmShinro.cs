@@ -306,6 +306,8 @@ namespace MinoVel
 			// プレビュー画面へ
 			try
 			{
+				// Mono keeps a print's controller on printDoc; setting Document again gives it the preview's.
+				this.dlgPreview.Document = this.printDoc;
 				this.dlgPreview.ShowDialog( this);
 			}
 			catch ( Exception ex )
@@ -326,6 +328,8 @@ namespace MinoVel
 				// 印刷
 				try
 				{
+					// Mono keeps the preview's controller on printDoc; a print needs its own.
+					this.printDoc.PrintController = new System.Drawing.Printing.StandardPrintController();
 					this.printDoc.Print();
 				}
 				catch ( Exception ex )

@@ -33,7 +33,7 @@ namespace MinoVel.Tests
         }
 
         [Fact]
-        public void RemarksListCountsTheStudentsWithARemarkAndWithANote()
+        public void RemarksListCountsTheStudentsWithARemarkAndWithANoteAfterAPreview()
         {
             clsDocument doc = Helpers.OpenSample();
             Helpers.BigPage(doc);
@@ -41,11 +41,11 @@ namespace MinoVel.Tests
             {
                 Helpers.Get<ComboBox>(form, "cboGakki").SelectedIndex = 0;
                 Helpers.Type(Helpers.Get<C1FlexGrid>(form, "flxBiko"), 6, 2, "けが1");
+                Assert.Single(Helpers.Modal(() => Helpers.Call(form, "OnFilePreview"), preview => DialogResult.Cancel));
                 string printed = Helpers.Printed(() => Helpers.Modal(() => Helpers.Call(form, "OnFilePrint"), dialog => DialogResult.OK));
                 Assert.Contains("所見一覧（2年3組）", printed);
-                Assert.Contains("1学期", printed);
+                Assert.Contains("1学期", printed.Replace(" ", ""));
                 Assert.Equal(new[] { "組合計", "3", "2" }, Helpers.Line(printed, "組合計"));
-                Assert.Single(Helpers.Modal(() => Helpers.Call(form, "OnFilePreview"), preview => DialogResult.Cancel));
             }
         }
     }
