@@ -609,10 +609,41 @@ namespace C1.Win.C1FlexGrid
 			return base.ProcessDialogKey(keyData);
 		}
 
+		protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+		{
+			// Mono runs no ContextMenuStrip item for its ShortcutKeys; WinForms runs it for the
+			// focused control that shows the menu.
+			if (Focused && ContextMenuStrip != null)
+				foreach (ToolStripItem item in ContextMenuStrip.Items)
+				{
+					var menuItem = item as ToolStripMenuItem;
+					if (menuItem != null && menuItem.Enabled && menuItem.ShortcutKeys == keyData)
+					{
+						menuItem.PerformClick();
+						return true;
+					}
+				}
+			return base.ProcessCmdKey(ref msg, keyData);
+		}
+
+		protected override void OnMouseDown(MouseEventArgs e)
+		{
+			// Mono's grid moves the cursor, drops the selection and opens the editor on a press of
+			// any button; a right-click only opens the context menu.
+			if (e.Button != MouseButtons.Right)
+				base.OnMouseDown(e);
+		}
+
 		protected override bool ProcessDataGridViewKey(KeyEventArgs e)
 		{
 			if (e.KeyData == Keys.Enter)
 				return OnEnterKey();
+			if (e.KeyData == Keys.Escape && base.ProcessDataGridViewKey(e))
+			{
+				// Mono's grid takes the focus back from its editor after EndEdit, not after CancelEdit.
+				Focus();
+				return true;
+			}
 			if (AutoClipboard && e.KeyData == (Keys.Control | Keys.C))
 			{
 				Clipboard.SetDataObject(Clip);
