@@ -27,17 +27,14 @@ namespace MinoVel  {
 			return this._Doc.OnFileOpenHimawari(myFileName);
 		}
 		public bool SetFileHome(bool myBln) {
-			// After a successful save the record is replaced by a fresh empty DocHimawari, so
-			// later getters see the new record, not the saved data. On failure the current record
-			// is kept so nothing is lost.
+			// The saved record stays open, so later getters and saves see the same data.
 			if(this._Doc.OnFileSaveHimawari(myBln)) {
-				this._Doc = new DocHimawari();
 				return true;
 			}
 			return false;
 		}
 		public bool SetFileHomeAs(bool myBln) {
-			// Unlike SetFileHome, a successful save here keeps the same record open, so editing
+			// As SetFileHome, a successful save here keeps the same record open, so editing
 			// can continue after saving under a new name.
 			if(this._Doc.OnFileSaveHimawari(myBln)) {
 				return true;

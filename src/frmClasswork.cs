@@ -317,6 +317,7 @@ namespace MinoVel
                 Rectangle r = e.Bounds;
                 Pen p = new Pen(Color.Black, 1);
                 e.Graphics.DrawLine(p, r.Left, r.Bottom - 1, r.Right, r.Bottom - 1);
+                p.Dispose();
             }
         }
 
@@ -454,8 +455,8 @@ namespace MinoVel
 
         /// <summary>
         /// Writes a grid edit back into _HomeData for the selected term. A null cell becomes 0, and
-        /// a value outside 0–300 is reset to 0. Cells in rows with no name (column 1 null) are
-        /// cleared instead.
+        /// a value that is not a whole number from 0 to 300 is reset to 0. Cells in rows with no
+        /// name (column 1 null) are cleared instead.
         /// </summary>
         private void flxHome_CellChanged(object sender, C1.Win.C1FlexGrid.RowColEventArgs e)
         {
@@ -474,8 +475,7 @@ namespace MinoVel
                     }
                     else
                     {
-                        i = Convert.ToInt32(flxHome[e.Row, e.Col]);
-                        if (i < 0 || 300 < i)
+                        if (!int.TryParse(Convert.ToString(flxHome[e.Row, e.Col]), out i) || i < 0 || 300 < i)
                         {
                             flxHome[e.Row, e.Col] = 0;
                             _HomeData[e.Row - 1, cboGakki.SelectedIndex, e.Col - 2] = 0;

@@ -266,7 +266,7 @@ namespace MinoVel
             // cntMenuPaste
             // 
             this.cntMenuPaste.Name = "cntMenuPaste";
-            this.cntMenuPaste.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.P)));
+            this.cntMenuPaste.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.V)));
             this.cntMenuPaste.Size = new System.Drawing.Size(170, 22);
             this.cntMenuPaste.Text = "貼り付け(&P)";
             this.cntMenuPaste.Click += new System.EventHandler(this.cntMenuPaste_Click);

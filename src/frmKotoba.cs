@@ -241,6 +241,7 @@ namespace MinoVel
                 Pen linePen = new Pen(Color.Black, 1);
 
                 e.Graphics.DrawLine(linePen, rg.Left, rg.Bottom - 1, rg.Right, rg.Bottom - 1);
+                linePen.Dispose();
             }
         }
 
@@ -409,17 +410,18 @@ namespace MinoVel
                         {
                             f[e.Row, e.Col] = 0;
                         }
-                        else if (f[e.Row, e.Col] == null)
+                        else if (f[e.Row, e.Col].ToString() == "")
                         {
                             f[e.Row, e.Col] = 0;
                         }
                         else
                         {
                             // Pasted values skip ValidateEdit, so the same 0 to 300 range is
-                            // applied here. Out-of-range values become 0.
-                            int x = Convert.ToInt32(f[e.Row, e.Col]);
+                            // applied here. Out-of-range values and text that is not a whole
+                            // number become 0.
+                            int x;
 
-                            if (x < 0 || 300 < x)
+                            if (!int.TryParse(f[e.Row, e.Col].ToString(), out x) || x < 0 || 300 < x)
                             {
                                 f[e.Row, e.Col] = 0;
                             }
@@ -468,7 +470,7 @@ namespace MinoVel
                         {
                             this._SogoKiso[e.Row - 1, this.tabKotoba.SelectedIndex - 1] = 0;
                         }
-                        else if (f[e.Row, e.Col].ToString() == null)
+                        else if (f[e.Row, e.Col].ToString() == "")
                         {
                             this._SogoKiso[e.Row - 1, this.tabKotoba.SelectedIndex - 1] = 0;
                         }

@@ -248,6 +248,7 @@ namespace MinoVel
                 Rectangle rc = e.Bounds;
                 Pen p = new Pen(Color.Black, 1);
                 e.Graphics.DrawLine(p, rc.Left, rc.Bottom - 1, rc.Right, rc.Bottom - 1);
+                p.Dispose();
             }
         }
 
@@ -677,7 +678,7 @@ namespace MinoVel
             // cntMenuPaste
             // 
             this.cntMenuPaste.Name = "cntMenuPaste";
-            this.cntMenuPaste.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.P)));
+            this.cntMenuPaste.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.V)));
             this.cntMenuPaste.Size = new System.Drawing.Size(170, 22);
             this.cntMenuPaste.Text = "貼り付け(&P)";
             this.cntMenuPaste.Click += new System.EventHandler(this.cntMenuPaste_Click);

@@ -98,6 +98,7 @@ namespace MinoVel
 				Rectangle r = e.Bounds;
 				Pen p = new Pen( Color.Black, 1);
 				e.Graphics.DrawLine( p, r.Left, r.Bottom-1, r.Right, r.Bottom-1);
+				p.Dispose();
 			}
 		}
 
@@ -111,6 +112,7 @@ namespace MinoVel
 				Rectangle r = e.Bounds;
 				Pen p = new Pen( Color.Black, 1);
 				e.Graphics.DrawLine( p, r.Left, r.Bottom-1, r.Right, r.Bottom-1);
+				p.Dispose();
 			}
 		}
 
@@ -234,12 +236,13 @@ namespace MinoVel
 		private void flxKeitoStudent_CellChanged( object sender, RowColEventArgs e)
 		{
 			// Programmatic writes during Load are skipped here. The rules below apply only to
-			// edits and pastes made after the form is shown.
-			if ( _DrawFlag )
+			// edits and pastes of the choice columns made after the form is shown.
+			if ( _DrawFlag && e.Col > 1 )
 			{
 				// Rules for each edited choice cell: a row with no student name loses its value,
-				// and an empty cell on a named row becomes 0. Any number outside 0 to 20 is forced
-				// to 0, so pasted text cannot store an out-of-range field.
+				// and an empty cell on a named row becomes 0. Any number outside 0 to 20, or text
+				// that is not a whole number, is forced to 0, so pasted text cannot store an
+				// out-of-range field.
 				if (this.flxKeitoStudent[ e.Row, 1] == null)
 				{
 					this.flxKeitoStudent[ e.Row, e.Col] = null;						// この生徒がいない場合は情報削除
@@ -256,8 +259,8 @@ namespace MinoVel
 						{
 							this.flxKeitoStudent[ e.Row, e.Col] = 0;				// 名前が入れられた場合
 						}
-						int rstKeito = Convert.ToInt32( this.flxKeitoStudent[ e.Row, e.Col]);
-						if ( rstKeito < 0 || rstKeito > 20 )
+						int rstKeito;
+						if ( !int.TryParse( this.flxKeitoStudent[ e.Row, e.Col].ToString(), out rstKeito) || rstKeito < 0 || rstKeito > 20 )
 						{
 							this.flxKeitoStudent[ e.Row, e.Col] = 0;				// 進路希望IDの範囲警告
 						}

@@ -60,6 +60,8 @@ namespace MinoVel.Tests
                 Assert.Equal(0, grid[1, 2]);
                 Assert.Equal(7, grid[1, 3]);
                 Assert.Equal(0, Helpers.Get<int[,,]>(form, "_HomeData")[0, 0, 0]);
+                grid[1, 3] = "abc";
+                Assert.Equal(0, grid[1, 3]);
             }
         }
 

@@ -40,6 +40,8 @@ namespace MinoVel.Tests
                 Assert.Equal(1, Kiso(form)[3, 0]);
                 Helpers.Type(hyoka, 1, 2, "");
                 Assert.Equal(0, Kiso(form)[0, 0]);
+                hyoka[1, 2] = "";
+                Assert.Equal(0, Kiso(form)[0, 0]);
                 Assert.Equal(28, Grid(form, "flxShutoku")[1, 1]);
                 Helpers.Get<Button>(form, "btnOk").PerformClick();
             }
@@ -112,6 +114,9 @@ namespace MinoVel.Tests
                 absences.Select(1, 3, 1, 3, false);
                 absences.Clip = "500";
                 Assert.Equal(0, absences[1, 3]);
+                absences[1, 4] = "";
+                absences[1, 5] = "x";
+                Assert.Equal(new object[] { 0, 0, 0 }, new[] { absences[1, 2], absences[1, 4], absences[1, 5] });
             }
         }
 

@@ -124,19 +124,18 @@ namespace MinoVel.Tests
         }
 
         [Fact]
-        public void SetFileHomeSavesAndStartsAFreshRecord()
+        public void SetFileHomeSavesAndKeepsTheRecordOpen()
         {
             clsDocument doc = Helpers.OpenSample();
             string path = doc.fileName;
             doc.SetHomeData(0, 2, 3, 4);
             Assert.True(doc.SetFileHome(false));
-            Assert.Equal("", doc.fileName);
-            Assert.Equal("", doc.GetStudentName(0));
-            Assert.Equal(0, doc.GetHomeData(0, 0, 0));
-            Assert.Equal(50, doc.marginLeft);
-            Assert.Equal("A4", doc.paperSize.PaperName);
-            Assert.True(doc.GetFileHome(path));
+            Assert.Equal(path, doc.fileName);
+            Assert.Equal("青木 一郎", doc.GetStudentName(0));
             Assert.Equal(4, doc.GetHomeData(0, 2, 3));
+            var reopened = new clsDocument();
+            Assert.True(reopened.GetFileHome(path));
+            Assert.Equal(4, reopened.GetHomeData(0, 2, 3));
         }
 
         [Fact]

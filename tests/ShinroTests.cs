@@ -52,6 +52,10 @@ namespace MinoVel.Tests
                 Assert.Equal(0, grid[7, 3]);
                 Assert.Null(grid[8, 3]);
                 Assert.Equal(6, grid[9, 3]);
+                grid[9, 3] = "x";
+                Assert.Equal(0, grid[9, 3]);
+                grid[9, 1] = "山田 花子";
+                Assert.Equal("山田 花子", grid[9, 1]);
             }
         }
 
