@@ -738,7 +738,7 @@ namespace MinoVel
                             s = "";
                             break;
                         case 1:
-                            s = ((object)this.flxKotobaHyoka[this.printGakki][i + 1, 2]).ToString() ;
+                            s = this.flxKotobaHyoka[this.printGakki][i + 1, 2].ToString();
                             break;
                         case 2:
                             s = "保留";
