@@ -61,61 +61,61 @@ namespace MinoVel
             e.Graphics.PageUnit = GraphicsUnit.Display;
 
             // 出欠データ印刷
-            float fX = e.MarginBounds.Width - 1;
+            float fWidth = e.MarginBounds.Width - 1;
             float fLeft = e.MarginBounds.Left;
             // The page is a grid of 28 columns and 50 rows. Columns: 1 ID, 3 name, 3×6 per term, 6
             // yearly. Rows: title, 2 header rows, 45 students, class total and date.
-            float fCellWidth = fX / 28;
-            float fY = e.MarginBounds.Height - 1;
+            float fCellWidth = fWidth / 28;
+            float fHeight = e.MarginBounds.Height - 1;
             float fTop = e.MarginBounds.Top;
-            float fCellHeight = fY / 50;
+            float fCellHeight = fHeight / 50;
 
             // フォント作成
-            Font f1 = new Font("游明朝", fY / 60, FontStyle.Bold);
-            Font f2 = new Font("メイリオ", fY / 90, FontStyle.Bold);
-            Font f3 = new Font("メイリオ", fY / 90, FontStyle.Regular);
-            Font f4 = new Font(_Doc.GetFontName(), fY / 90, FontStyle.Regular);
-            Font f5 = new Font("游明朝", fY / 120, FontStyle.Regular);
+            Font fTitle = new Font("游明朝", fHeight / 60, FontStyle.Bold);
+            Font fHead = new Font("メイリオ", fHeight / 90, FontStyle.Bold);
+            Font fBody = new Font("メイリオ", fHeight / 90, FontStyle.Regular);
+            Font fKoma = new Font(_Doc.GetFontName(), fHeight / 90, FontStyle.Regular);
+            Font fFoot = new Font("游明朝", fHeight / 120, FontStyle.Regular);
 
             // タイトル部
             string msg = "出欠一覧（" + Convert.ToString(_Doc.Nen + 1) + "年" + Convert.ToString(_Doc.Kumi + 1) + "組）";
             float x = fLeft + 5;
-            float y = fTop + (fCellHeight - e.Graphics.MeasureString(msg, f1).Height) / 2;
-            e.Graphics.DrawString(msg, f1, Brushes.Black, x, y);
+            float y = fTop + (fCellHeight - e.Graphics.MeasureString(msg, fTitle).Height) / 2;
+            e.Graphics.DrawString(msg, fTitle, Brushes.Black, x, y);
 
             // 固定見出し部
             msg = "ID";
-            x = fLeft + (fCellWidth - e.Graphics.MeasureString(msg, f2).Width) / 2;
-            y = fTop + fCellHeight + (fCellHeight * 2 - e.Graphics.MeasureString(msg, f2).Height) / 2;
+            x = fLeft + (fCellWidth - e.Graphics.MeasureString(msg, fHead).Width) / 2;
+            y = fTop + fCellHeight + (fCellHeight * 2 - e.Graphics.MeasureString(msg, fHead).Height) / 2;
             // Sits one cell right of the ID column, spans three cells (columns 1 to 3) and reuses
             // the vertical position centred in the two header rows.
-            e.Graphics.DrawString(msg, f2, Brushes.Black, x, y);
+            e.Graphics.DrawString(msg, fHead, Brushes.Black, x, y);
             msg = "名前";
-            x = fLeft + fCellWidth + (fCellWidth * 3 - e.Graphics.MeasureString(msg, f2).Width) / 2;
-            e.Graphics.DrawString(msg, f2, Brushes.Black, x, y);
+            x = fLeft + fCellWidth + (fCellWidth * 3 - e.Graphics.MeasureString(msg, fHead).Width) / 2;
+            e.Graphics.DrawString(msg, fHead, Brushes.Black, x, y);
 
             // 出欠見出し部
             for (int j = 0; j < 4; j++)
             {
                 msg = "授業";
-                x = fLeft + fCellWidth * (6 * j + 4) + (fCellWidth - e.Graphics.MeasureString(msg, f2).Width) / 2;
-                y = fTop + fCellHeight * 2 + (fCellHeight - e.Graphics.MeasureString(msg, f2).Height) / 2;
-                e.Graphics.DrawString(msg, f2, Brushes.Black, x, y);
+                x = fLeft + fCellWidth * (6 * j + 4) + (fCellWidth - e.Graphics.MeasureString(msg, fHead).Width) / 2;
+                y = fTop + fCellHeight * 2 + (fCellHeight - e.Graphics.MeasureString(msg, fHead).Height) / 2;
+                e.Graphics.DrawString(msg, fHead, Brushes.Black, x, y);
                 msg = "出停";
-                x = fLeft + fCellWidth * (6 * j + 5) + (fCellWidth - e.Graphics.MeasureString(msg, f2).Width) / 2;
-                e.Graphics.DrawString(msg, f2, Brushes.Black, x, y);
+                x = fLeft + fCellWidth * (6 * j + 5) + (fCellWidth - e.Graphics.MeasureString(msg, fHead).Width) / 2;
+                e.Graphics.DrawString(msg, fHead, Brushes.Black, x, y);
                 msg = "留学";
-                x = fLeft + fCellWidth * (6 * j + 6) + (fCellWidth - e.Graphics.MeasureString(msg, f2).Width) / 2;
-                e.Graphics.DrawString(msg, f2, Brushes.Black, x, y);
+                x = fLeft + fCellWidth * (6 * j + 6) + (fCellWidth - e.Graphics.MeasureString(msg, fHead).Width) / 2;
+                e.Graphics.DrawString(msg, fHead, Brushes.Black, x, y);
                 msg = "欠席";
-                x = fLeft + fCellWidth * (6 * j + 7) + (fCellWidth - e.Graphics.MeasureString(msg, f2).Width) / 2;
-                e.Graphics.DrawString(msg, f2, Brushes.Black, x, y);
+                x = fLeft + fCellWidth * (6 * j + 7) + (fCellWidth - e.Graphics.MeasureString(msg, fHead).Width) / 2;
+                e.Graphics.DrawString(msg, fHead, Brushes.Black, x, y);
                 msg = "遅刻";
-                x = fLeft + fCellWidth * (6 * j + 8) + (fCellWidth - e.Graphics.MeasureString(msg, f2).Width) / 2;
-                e.Graphics.DrawString(msg, f2, Brushes.Black, x, y);
+                x = fLeft + fCellWidth * (6 * j + 8) + (fCellWidth - e.Graphics.MeasureString(msg, fHead).Width) / 2;
+                e.Graphics.DrawString(msg, fHead, Brushes.Black, x, y);
                 msg = "早退";
-                x = fLeft + fCellWidth * (6 * j + 9) + (fCellWidth - e.Graphics.MeasureString(msg, f2).Width) / 2;
-                e.Graphics.DrawString(msg, f2, Brushes.Black, x, y);
+                x = fLeft + fCellWidth * (6 * j + 9) + (fCellWidth - e.Graphics.MeasureString(msg, fHead).Width) / 2;
+                e.Graphics.DrawString(msg, fHead, Brushes.Black, x, y);
             }
 
             int[] g = new int[6]; // 学生 ごとの出欠データ集計用
@@ -126,16 +126,16 @@ namespace MinoVel
 
             // 学年合計 見出し部
             msg = "学年";
-            x = fLeft + fCellWidth * 22 + (fCellWidth * 6 - e.Graphics.MeasureString(msg, f2).Width) / 2;
-            y = fTop + fCellHeight + (fCellHeight - e.Graphics.MeasureString(msg, f2).Height) / 2;
-            e.Graphics.DrawString(msg, f2, Brushes.Black, x, y);
+            x = fLeft + fCellWidth * 22 + (fCellWidth * 6 - e.Graphics.MeasureString(msg, fHead).Width) / 2;
+            y = fTop + fCellHeight + (fCellHeight - e.Graphics.MeasureString(msg, fHead).Height) / 2;
+            e.Graphics.DrawString(msg, fHead, Brushes.Black, x, y);
 
             // 学期ごとの出欠データ見出し(~￣ε￣)~
             for (int j = 0; j < 3; j++)
             {
                 msg = Convert.ToString(j + 1) + "学期";
-                x = fLeft + fCellWidth * (j * 6 + 4) + (fCellWidth * 6 - e.Graphics.MeasureString(msg, f2).Width) / 2;
-                e.Graphics.DrawString(msg, f2, Brushes.Black, x, y);
+                x = fLeft + fCellWidth * (j * 6 + 4) + (fCellWidth * 6 - e.Graphics.MeasureString(msg, fHead).Width) / 2;
+                e.Graphics.DrawString(msg, fHead, Brushes.Black, x, y);
 
                 // クラスごとの出欠データ集計用の配列を初期化
                 for (int k = 0; k < 6; k++)
@@ -146,11 +146,11 @@ namespace MinoVel
 
             // 左下 固定見出し部
             msg = "組合計";
-            x = fLeft + (fCellWidth * 4 - e.Graphics.MeasureString(msg, f2).Width) / 2;
+            x = fLeft + (fCellWidth * 4 - e.Graphics.MeasureString(msg, fHead).Width) / 2;
             // Row 48 is the class total row: title row, two header rows, then 45 student rows (1 +
             // 2 + 45 = 48).
-            y = fTop + fCellHeight * 48 + (fCellHeight - e.Graphics.MeasureString(msg, f2).Height) / 2;
-            e.Graphics.DrawString(msg, f2, Brushes.Black, x, y);
+            y = fTop + fCellHeight * 48 + (fCellHeight - e.Graphics.MeasureString(msg, fHead).Height) / 2;
+            e.Graphics.DrawString(msg, fHead, Brushes.Black, x, y);
 
             for (int i = 0; i < 45; i++)
             {
@@ -162,9 +162,9 @@ namespace MinoVel
 
                 // 固定データ部
                 msg = Convert.ToString(_Doc.Kumi * 100 + i + 101);
-                x = fLeft + (fCellWidth - e.Graphics.MeasureString(msg, f3).Width) / 2;
-                y = fTop + fCellHeight * (i + 3) + (fCellHeight - e.Graphics.MeasureString(msg, f3).Height) / 2;
-                e.Graphics.DrawString(msg, f3, Brushes.Black, x, y);
+                x = fLeft + (fCellWidth - e.Graphics.MeasureString(msg, fBody).Width) / 2;
+                y = fTop + fCellHeight * (i + 3) + (fCellHeight - e.Graphics.MeasureString(msg, fBody).Height) / 2;
+                e.Graphics.DrawString(msg, fBody, Brushes.Black, x, y);
 
                 // Slots with an empty student name still get their ID printed but no name or
                 // figures. They add nothing to the class sums.
@@ -173,7 +173,7 @@ namespace MinoVel
                     // 生徒の氏名
                     msg = _Doc.GetStudentName(i);
                     x = fLeft + fCellWidth + 5;
-                    e.Graphics.DrawString(msg, f4, Brushes.Black, x, y);
+                    e.Graphics.DrawString(msg, fKoma, Brushes.Black, x, y);
 
                     // Only terms up to the one selected in cboGakki are printed and summed. Later
                     // terms stay blank, so the yearly column holds a running total to date.
@@ -192,8 +192,8 @@ namespace MinoVel
                             // Column 6*j + k + 4 places term j in a block of six starting at
                             // column 4. For example term 2 (j = 1), late arrivals (k = 4) land in
                             // column 14.
-                            x = fLeft + fCellWidth * (6 * j + k + 4) + (fCellWidth - e.Graphics.MeasureString(msg, f3).Width) / 2;
-                            e.Graphics.DrawString(msg, f3, Brushes.Black, x, y);
+                            x = fLeft + fCellWidth * (6 * j + k + 4) + (fCellWidth - e.Graphics.MeasureString(msg, fBody).Width) / 2;
+                            e.Graphics.DrawString(msg, fBody, Brushes.Black, x, y);
                         }
                     }
 
@@ -202,8 +202,8 @@ namespace MinoVel
                         msg = g[k].ToString().PadLeft(4);
                         // The yearly block starts at column 22, after three terms of six columns
                         // from column 4 (4 + 3*6 = 22), and ends at column 28, the page width.
-                        x = fLeft + fCellWidth * (k + 22) + (fCellWidth - e.Graphics.MeasureString(msg, f3).Width) / 2;
-                        e.Graphics.DrawString(msg, f3, Brushes.Black, x, y);
+                        x = fLeft + fCellWidth * (k + 22) + (fCellWidth - e.Graphics.MeasureString(msg, fBody).Width) / 2;
+                        e.Graphics.DrawString(msg, fBody, Brushes.Black, x, y);
                     }
                 }
             }
@@ -224,32 +224,32 @@ namespace MinoVel
 
                     // 学期別の出欠データ(下部)
                     msg = c[j, k].ToString().PadLeft(4);
-                    x = fLeft + fCellWidth * (6 * j + k + 4) + (fCellWidth - e.Graphics.MeasureString(msg, f3).Width) / 2;
-                    y = fTop + fCellHeight * 48 + (fCellHeight - e.Graphics.MeasureString(msg, f3).Height) / 2;
-                    e.Graphics.DrawString(msg, f3, Brushes.Black, x, y);
+                    x = fLeft + fCellWidth * (6 * j + k + 4) + (fCellWidth - e.Graphics.MeasureString(msg, fBody).Width) / 2;
+                    y = fTop + fCellHeight * 48 + (fCellHeight - e.Graphics.MeasureString(msg, fBody).Height) / 2;
+                    e.Graphics.DrawString(msg, fBody, Brushes.Black, x, y);
                 }
             }
             for (int k = 0; k < 6; k++)
             {
                 // クラスの出欠データ(右下部)
                 msg = g[k].ToString().PadLeft(4);
-                x = fLeft + fCellWidth * (k + 22) + (fCellWidth - e.Graphics.MeasureString(msg, f3).Width) / 2;
-                e.Graphics.DrawString(msg, f3, Brushes.Black, x, y);
+                x = fLeft + fCellWidth * (k + 22) + (fCellWidth - e.Graphics.MeasureString(msg, fBody).Width) / 2;
+                e.Graphics.DrawString(msg, fBody, Brushes.Black, x, y);
             }
 
             // 右下 日付表示
             msg = string.Format("{0:f}", DateTime.Now);
-            x = fLeft + fCellWidth * 28 - e.Graphics.MeasureString(msg, f5).Width;
+            x = fLeft + fCellWidth * 28 - e.Graphics.MeasureString(msg, fFoot).Width;
             // The date goes in row 49, right-aligned to the right edge of column 28.
-            y = fTop + fCellHeight * 49 + (fCellHeight - e.Graphics.MeasureString(msg, f5).Height) / 2;
-            e.Graphics.DrawString(msg, f5, Brushes.Black, x, y);
+            y = fTop + fCellHeight * 49 + (fCellHeight - e.Graphics.MeasureString(msg, fFoot).Height) / 2;
+            e.Graphics.DrawString(msg, fFoot, Brushes.Black, x, y);
 
             //フォントのリリース
-            f1.Dispose();
-            f2.Dispose();
-            f3.Dispose();
-            f4.Dispose();
-            f5.Dispose();
+            fTitle.Dispose();
+            fHead.Dispose();
+            fBody.Dispose();
+            fKoma.Dispose();
+            fFoot.Dispose();
 
             // 罫線を引く
             Pen p = new Pen(Color.Black);
@@ -340,7 +340,7 @@ namespace MinoVel
 
         private bool OnPaste()
         {
-            bool _OnPaste = false;
+            bool pasted = false;
             IDataObject iData = Clipboard.GetDataObject();
             if (iData.GetDataPresent(DataFormats.Text) == true)
             {
@@ -353,17 +353,16 @@ namespace MinoVel
                 // Collapses the selection back to the single current cell after pasting.
                 flxHome.Select(flxHome.Row, flxHome.Col);
                 OnHomeGokei();
-                _OnPaste = true;
+                pasted = true;
             }
-            return _OnPaste;
+            return pasted;
         }
 
         private void OnHelpClick()
         {
-            String target = "http://help.example/";
             try
             {
-                System.Diagnostics.Process.Start(target);
+                System.Diagnostics.Process.Start("http://help.example/");
             }
             catch
             {
@@ -394,9 +393,9 @@ namespace MinoVel
                 dlgPreview.Document = printDoc;
                 dlgPreview.ShowDialog(this);
             }
-            catch (Exception e2)
+            catch (Exception ex)
             {
-                MessageBox.Show(e2.Message, "エラー報告", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(ex.Message, "エラー報告", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
@@ -420,36 +419,36 @@ namespace MinoVel
                     printDoc.PrintController = new StandardPrintController();
                     printDoc.Print();
                 }
-                catch (Exception e2)
+                catch (Exception ex)
                 {
-                    MessageBox.Show(e2.Message, "エラー報告", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show(ex.Message, "エラー報告", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
         }
 
         private void OnHomeGokei()
         {
-            int[] i = new int[6];
+            int[] gokei = new int[6];
 
             for (int j = 0; j < 6; j++)
             {
-                i[j] = 0;
+                gokei[j] = 0;
                 for (int student = 0; student < 45; student++)
                 {
                     // Column j + 1 is tested here while data columns start at 2, so the test
                     // covers the name column for j = 0 and data columns 2 to 6 otherwise.
                     if (flxHome[student + 1, j + 1] != null)
                     {
-                        i[j] += _HomeData[student, cboGakki.SelectedIndex, j];
+                        gokei[j] += _HomeData[student, cboGakki.SelectedIndex, j];
                     }
                 }
             }
-            txtHomeJyugyo.Text = Convert.ToString(i[0]);
-            txtHomeKibiki.Text = Convert.ToString(i[1]);
-            txtHomeRyugaku.Text = Convert.ToString(i[2]);
-            txtHomeKesseki.Text = Convert.ToString(i[3]);
-            txtHomeChikoku.Text = Convert.ToString(i[4]);
-            txtHomeSotai.Text = Convert.ToString(i[5]);
+            txtHomeJyugyo.Text = Convert.ToString(gokei[0]);
+            txtHomeKibiki.Text = Convert.ToString(gokei[1]);
+            txtHomeRyugaku.Text = Convert.ToString(gokei[2]);
+            txtHomeKesseki.Text = Convert.ToString(gokei[3]);
+            txtHomeChikoku.Text = Convert.ToString(gokei[4]);
+            txtHomeSotai.Text = Convert.ToString(gokei[5]);
 
         }
 
@@ -620,8 +619,7 @@ namespace MinoVel
             }
             else
             {
-                DialogResult mr = MessageBox.Show("出欠入力を確定しますか？", "出欠入力確認", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Exclamation);
-                switch (mr)
+                switch (MessageBox.Show("出欠入力を確定しますか？", "出欠入力確認", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Exclamation))
                 {
                     case DialogResult.Yes:
                         OnSaveOk();
