@@ -79,9 +79,6 @@ namespace MinoVel
             float x;
             float y;
 
-            int KumiNum = _Doc.Kumi;
-
-
             // 印刷領域とフォント作成
             float printWidth = e.MarginBounds.Width - 1;
             float XSpce = e.MarginBounds.Left;
@@ -98,13 +95,13 @@ namespace MinoVel
             // margins.
             Font fontTitle = new Font("游明朝", printHeight / 60, FontStyle.Bold);
             Font fontHeader = new Font("游ゴシック", printHeight / 90, FontStyle.Bold);
-            Font fontColAdr16 = new Font("游ゴシック", printHeight / 90, FontStyle.Regular);
+            Font fontBody = new Font("游ゴシック", printHeight / 90, FontStyle.Regular);
 
-            Font fontColAdr14 = new Font(_Doc.GetFontName(), printHeight / 90, FontStyle.Regular);
-            Font font_Renraku = new Font("游明朝", printHeight / 120, FontStyle.Regular);
+            Font fontName = new Font(_Doc.GetFontName(), printHeight / 90, FontStyle.Regular);
+            Font fontFoot = new Font("游明朝", printHeight / 120, FontStyle.Regular);
 
             // 表題・日付
-            s = "所見一覧（" + Convert.ToString(_Doc.Nen + 1) + "年" + Convert.ToString(KumiNum + 1) + "組）";
+            s = "所見一覧（" + Convert.ToString(_Doc.Nen + 1) + "年" + Convert.ToString(_Doc.Kumi + 1) + "組）";
             x = XSpce + 5;
             y = YSpce + (PitchY - e.Graphics.MeasureString(s, fontTitle).Height) / 2;
             e.Graphics.DrawString(s, fontTitle, Brushes.Black, x, y);
@@ -142,14 +139,14 @@ namespace MinoVel
             for (i = 0; i < 45; i++)
             {
                 // Same ID as the grid's first column, e.g. Kumi 2 and the first pupil give 301.
-                s = Convert.ToString(KumiNum * 100 + i + 101);
-                x = XSpce + (PitchX - e.Graphics.MeasureString(s, fontColAdr16).Width) / 2;
-                y = YSpce + PitchY * (i + 3) + (PitchY - e.Graphics.MeasureString(s, fontColAdr16).Height) / 2;
-                e.Graphics.DrawString(s, fontColAdr16, Brushes.Black, x, y);
+                s = Convert.ToString(_Doc.Kumi * 100 + i + 101);
+                x = XSpce + (PitchX - e.Graphics.MeasureString(s, fontBody).Width) / 2;
+                y = YSpce + PitchY * (i + 3) + (PitchY - e.Graphics.MeasureString(s, fontBody).Height) / 2;
+                e.Graphics.DrawString(s, fontBody, Brushes.Black, x, y);
 
                 s = _Doc.GetStudentName(i);
                 x = XSpce + PitchX + 5;
-                e.Graphics.DrawString(s, fontColAdr14, Brushes.Black, x, y);
+                e.Graphics.DrawString(s, fontName, Brushes.Black, x, y);
 
                 // A pupil counts toward the total only when the entry is non-empty, so each total
                 // is a head count, not a character count.
@@ -160,7 +157,7 @@ namespace MinoVel
                 }
 
                 x = XSpce + PitchX * 4;
-                e.Graphics.DrawString(s, fontColAdr16, Brushes.Black, x, y);
+                e.Graphics.DrawString(s, fontBody, Brushes.Black, x, y);
 
                 s = _Note[i, 1, cboGakki.SelectedIndex].ToString();
                 if (s.Length > 0)
@@ -169,7 +166,7 @@ namespace MinoVel
                 }
 
                 x = XSpce + PitchX * 9;
-                e.Graphics.DrawString(s, fontColAdr16, Brushes.Black, x, y);
+                e.Graphics.DrawString(s, fontBody, Brushes.Black, x, y);
             }
 
             for (j = 0; j < 2; j++)
@@ -177,25 +174,25 @@ namespace MinoVel
                 s = rowTotal[j].ToString().PadLeft(2);
                 // Column 4 for the remark total, column 9 for the note total (5 * j + 4), each
                 // centred in one pitch.
-                x = XSpce + PitchX * (5 * j + 4) + (PitchX - e.Graphics.MeasureString(s, fontColAdr16).Width) / 2;
-                y = YSpce + PitchY * 48 + (PitchY - e.Graphics.MeasureString(s, fontColAdr16).Height) / 2;
-                e.Graphics.DrawString(s, fontColAdr16, Brushes.Black, x, y);
+                x = XSpce + PitchX * (5 * j + 4) + (PitchX - e.Graphics.MeasureString(s, fontBody).Width) / 2;
+                y = YSpce + PitchY * 48 + (PitchY - e.Graphics.MeasureString(s, fontBody).Height) / 2;
+                e.Graphics.DrawString(s, fontBody, Brushes.Black, x, y);
             }
 
             s = "注意:合計は、備考、連絡が記入された生徒の人数です。";
             x = XSpce + 5;
-            y = YSpce + PitchY * 49 + (PitchY - e.Graphics.MeasureString(s, font_Renraku).Height) / 2;
-            e.Graphics.DrawString(s, font_Renraku, Brushes.Black, x, y);
+            y = YSpce + PitchY * 49 + (PitchY - e.Graphics.MeasureString(s, fontFoot).Height) / 2;
+            e.Graphics.DrawString(s, fontFoot, Brushes.Black, x, y);
 
             s = string.Format("{0:f}", DateTime.Now);
-            x = XSpce + PitchX * 35 - e.Graphics.MeasureString(s, font_Renraku).Width;
-            e.Graphics.DrawString(s, font_Renraku, Brushes.Black, x, y);
+            x = XSpce + PitchX * 35 - e.Graphics.MeasureString(s, fontFoot).Width;
+            e.Graphics.DrawString(s, fontFoot, Brushes.Black, x, y);
 
             fontTitle.Dispose();
             fontHeader.Dispose();
-            fontColAdr16.Dispose();
-            fontColAdr14.Dispose();
-            font_Renraku.Dispose();
+            fontBody.Dispose();
+            fontName.Dispose();
+            fontFoot.Dispose();
 
 
 
@@ -277,14 +274,14 @@ namespace MinoVel
             bool r = false;
 
             // クリップボードからデータを取得し、選択位置から貼り付ける
-            IDataObject ClipBoard = Clipboard.GetDataObject();
-            if (ClipBoard.GetDataPresent(DataFormats.Text))
+            IDataObject clip = Clipboard.GetDataObject();
+            if (clip.GetDataPresent(DataFormats.Text))
             {
                 flxBiko.Select(flxBiko.Row, flxBiko.Col, flxBiko.Rows.Count - 1, flxBiko.Cols.Count - 1, false);
                 // The selection runs to the grid's last cell so pasted text fills from the cursor.
                 // The trailing line break OnCopy adds is trimmed first, or it would count as one
                 // more, empty row.
-                flxBiko.Clip = ClipBoard.GetData(DataFormats.UnicodeText).ToString().TrimEnd('\n').TrimEnd('\r');
+                flxBiko.Clip = clip.GetData(DataFormats.UnicodeText).ToString().TrimEnd('\n').TrimEnd('\r');
                 // Collapses the selection back to the single cursor cell after the paste.
                 flxBiko.Select(flxBiko.Row, flxBiko.Col);
                 r = true;
