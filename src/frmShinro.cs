@@ -386,47 +386,47 @@ namespace MinoVel
 			// The page has 48 rows: a title, a header, 45 students and the print date on row 47.
 			float d = h / 48;								// 1行分の高さ
 
-			var fTitle = new Font( "游ゴシック", h/90, FontStyle.Regular);
+			var fBody = new Font( "游ゴシック", h/90, FontStyle.Regular);
 			var fText = new Font( _Doc.GetFontName(), h/90, FontStyle.Regular);			// 文字列用フォント
 			// なぜかフォント「MS P明朝」がWin10で扱えないらしいので新たに指定することに
-			var fStudent = new Font( "游明朝", h/60, FontStyle.Bold);					// ---本人分----
+			var fTitle = new Font( "游明朝", h/60, FontStyle.Bold);					// ---本人分----
 			var fLabel = new Font( "游ゴシック", h/90, FontStyle.Bold);					// ラベル用フォント
 			var fDate = new Font( "游明朝", h/120, FontStyle.Regular);					// 日付用フォント
 			var pen = new Pen(Color.Black);
 			// The width is split into 15 units. The student table uses units 0 to 6 and the field
 			// table uses units 7 to 15.
-			float chousa = w/15;
+			float cellW = w/15;
 
 			// 文字列の指定
 			string mojiretsu = "志望系統一覧（" + (_Doc.Nen+1).ToString() + "年" + (_Doc.Kumi+1).ToString() + "組）";
 			float x = l + 10;
-			float y = t + (d-e.Graphics.MeasureString(mojiretsu, fStudent).Height)/2;
-			e.Graphics.DrawString( mojiretsu, fStudent, Brushes.Black, x, y);
+			float y = t + (d-e.Graphics.MeasureString(mojiretsu, fTitle).Height)/2;
+			e.Graphics.DrawString( mojiretsu, fTitle, Brushes.Black, x, y);
 			mojiretsu = "ID";
-			x = l + (chousa-e.Graphics.MeasureString(mojiretsu, fLabel).Width)/2;
+			x = l + (cellW-e.Graphics.MeasureString(mojiretsu, fLabel).Width)/2;
 			y = t + d + (d-e.Graphics.MeasureString(mojiretsu, fLabel).Height)/2;
 			e.Graphics.DrawString( mojiretsu, fLabel, Brushes.Black, x, y);
 			mojiretsu = "名前";
-			x = l + chousa + (chousa*2 - e.Graphics.MeasureString(mojiretsu, fLabel).Width)/2;
+			x = l + cellW + (cellW*2 - e.Graphics.MeasureString(mojiretsu, fLabel).Width)/2;
 			e.Graphics.DrawString( mojiretsu, fLabel, Brushes.Black, x, y);
 			
 			for ( int i=0; i<3; i++ )
 			{
 				mojiretsu = "第"+Convert.ToString(i+1)+"志望";
-				x = l + chousa*(i+3) + (chousa - e.Graphics.MeasureString(mojiretsu, fLabel).Width)/2;
+				x = l + cellW*(i+3) + (cellW - e.Graphics.MeasureString(mojiretsu, fLabel).Width)/2;
 				e.Graphics.DrawString( mojiretsu, fLabel, Brushes.Black, x, y);		// 生徒希望系統ラベル
 			}
 			for ( int n=0; n<45; n++ )
 			{
 				mojiretsu = this.flxKeitoStudent[ n+1, 0].ToString().PadLeft(3);
-				x = l + (chousa - e.Graphics.MeasureString(mojiretsu, fTitle).Width)/2;
-				y = t + d*(n+2) + (d-e.Graphics.MeasureString(mojiretsu, fTitle).Height)/2;
-				e.Graphics.DrawString( mojiretsu, fTitle, Brushes.Black, x, y);		// 生徒ID
+				x = l + (cellW - e.Graphics.MeasureString(mojiretsu, fBody).Width)/2;
+				y = t + d*(n+2) + (d-e.Graphics.MeasureString(mojiretsu, fBody).Height)/2;
+				e.Graphics.DrawString( mojiretsu, fBody, Brushes.Black, x, y);		// 生徒ID
 
 				if ( this.flxKeitoStudent[ n+1, 1] != null )
 				{
 					mojiretsu = this.flxKeitoStudent[ n+1, 1].ToString();
-					x = l + chousa + 5;
+					x = l + cellW + 5;
 					e.Graphics.DrawString( mojiretsu, fText, Brushes.Black, x, y);	// 生徒名前
 					for ( int i=0; i<3; i++ )
 					{
@@ -441,30 +441,30 @@ namespace MinoVel
 								break;
 							}
 						}
-						x = l + chousa*(i+3) + 5;
-						e.Graphics.DrawString( mojiretsu, fTitle, Brushes.Black, x, y);	// 生徒希望系統
+						x = l + cellW*(i+3) + 5;
+						e.Graphics.DrawString( mojiretsu, fBody, Brushes.Black, x, y);	// 生徒希望系統
 					}
 				}
 			}
 
 			mojiretsu = "ID";
-			x = l	+ chousa*7 + (chousa-e.Graphics.MeasureString(mojiretsu, fLabel).Width)/2;
+			x = l	+ cellW*7 + (cellW-e.Graphics.MeasureString(mojiretsu, fLabel).Width)/2;
 			y = t + d + (d-e.Graphics.MeasureString(mojiretsu, fLabel).Height)/2;
 			e.Graphics.DrawString( mojiretsu, fLabel, Brushes.Black, x, y);
 			mojiretsu = "系統";
-			x = l + chousa*8 + (chousa-e.Graphics.MeasureString(mojiretsu, fLabel).Width)/2;
+			x = l + cellW*8 + (cellW-e.Graphics.MeasureString(mojiretsu, fLabel).Width)/2;
 			e.Graphics.DrawString( mojiretsu, fLabel, Brushes.Black, x, y);
 			
 			for ( int i=0; i<3; i++ )
 			{
 				mojiretsu = "第"+Convert.ToString(i+1)+"志望";
-				x = l + chousa*(i+9) + (chousa - e.Graphics.MeasureString(mojiretsu, fLabel).Width)/2;
+				x = l + cellW*(i+9) + (cellW - e.Graphics.MeasureString(mojiretsu, fLabel).Width)/2;
 				e.Graphics.DrawString( mojiretsu, fLabel, Brushes.Black, x, y);		// 系統希望系統ラベル
 			}
 			for ( int i=0; i<3; i++ )
 			{
 				mojiretsu = "集計"+Convert.ToString(i+1);
-				x = l + chousa*(i+12) + (chousa - e.Graphics.MeasureString(mojiretsu, fLabel).Width)/2;
+				x = l + cellW*(i+12) + (cellW - e.Graphics.MeasureString(mojiretsu, fLabel).Width)/2;
 				e.Graphics.DrawString( mojiretsu, fLabel, Brushes.Black, x, y);		// 系統集計ラベル
 			}
 
@@ -478,18 +478,18 @@ namespace MinoVel
 				if ( n < 20 )
 				{
 					mojiretsu = Convert.ToString(n+1);
-					x = l + chousa*7 + (chousa-e.Graphics.MeasureString(mojiretsu, fTitle).Width)/2;
-					y = t + d*(n+2) + (d-e.Graphics.MeasureString(mojiretsu, fTitle).Height)/2;
-					e.Graphics.DrawString( mojiretsu, fTitle, Brushes.Black, x, y);	// 系統ID
+					x = l + cellW*7 + (cellW-e.Graphics.MeasureString(mojiretsu, fBody).Width)/2;
+					y = t + d*(n+2) + (d-e.Graphics.MeasureString(mojiretsu, fBody).Height)/2;
+					e.Graphics.DrawString( mojiretsu, fBody, Brushes.Black, x, y);	// 系統ID
 
 					if ( this.flxKeitoName[ n+2, 1] != null )
 					{
 						mojiretsu = this.flxKeitoName[ n+2, 1].ToString();
 						if ( mojiretsu != "" )
 						{
-							x = l + chousa*8 + 5;
-							y = t + d*(n+2) + (d-e.Graphics.MeasureString(mojiretsu, fTitle).Height)/2;
-							e.Graphics.DrawString( mojiretsu, fTitle, Brushes.Black, x, y);	// 系統名称
+							x = l + cellW*8 + 5;
+							y = t + d*(n+2) + (d-e.Graphics.MeasureString(mojiretsu, fBody).Height)/2;
+							e.Graphics.DrawString( mojiretsu, fBody, Brushes.Black, x, y);	// 系統名称
 							for ( int i=0; i<3; i++ )
 							{
 								kensu[n, i] = 0;
@@ -502,8 +502,8 @@ namespace MinoVel
 									}
 								}
 								mojiretsu = kensu[n, i].ToString().PadLeft(3);
-								x = l + chousa*(i+9) + (chousa - e.Graphics.MeasureString(mojiretsu, fTitle).Width)/2;
-								e.Graphics.DrawString( mojiretsu, fTitle, Brushes.Black, x, y);	// 系統希望系統
+								x = l + cellW*(i+9) + (cellW - e.Graphics.MeasureString(mojiretsu, fBody).Width)/2;
+								e.Graphics.DrawString( mojiretsu, fBody, Brushes.Black, x, y);	// 系統希望系統
 							}
 							// Running sums across choices: counts 3, 2 and 1 print as 3, 5 and 6.
 							for ( int i=0; i<3; i++ )
@@ -514,8 +514,8 @@ namespace MinoVel
 									enkei += kensu[n, j];
 								}
 								mojiretsu = enkei.ToString().PadLeft(3);
-								x = l + chousa*(i+12) + (chousa - e.Graphics.MeasureString(mojiretsu, fTitle).Width)/2;
-								e.Graphics.DrawString( mojiretsu, fTitle, Brushes.Black, x, y);	// 系統集計
+								x = l + cellW*(i+12) + (cellW - e.Graphics.MeasureString(mojiretsu, fBody).Width)/2;
+								e.Graphics.DrawString( mojiretsu, fBody, Brushes.Black, x, y);	// 系統集計
 							}
 						}
 						else
@@ -537,9 +537,9 @@ namespace MinoVel
 				else
 				{
 					mojiretsu = "合計";
-					x = l + chousa*8 + 5;
-					y = t + d*22 + (d-e.Graphics.MeasureString(mojiretsu, fTitle).Height)/2;
-					e.Graphics.DrawString( mojiretsu, fTitle, Brushes.Black, x, y);	// 系統名称
+					x = l + cellW*8 + 5;
+					y = t + d*22 + (d-e.Graphics.MeasureString(mojiretsu, fBody).Height)/2;
+					e.Graphics.DrawString( mojiretsu, fBody, Brushes.Black, x, y);	// 系統名称
 
 					for ( int i=0; i<3; i++ )
 					{
@@ -549,8 +549,8 @@ namespace MinoVel
 							kensu[n, i] += kensu[j, i];
 						}
 						mojiretsu = kensu[n, i].ToString().PadLeft(3);
-						x = l + chousa*(i+9) + (chousa - e.Graphics.MeasureString(mojiretsu, fTitle).Width)/2;
-						e.Graphics.DrawString( mojiretsu, fTitle, Brushes.Black, x, y);	// 系統希望系統
+						x = l + cellW*(i+9) + (cellW - e.Graphics.MeasureString(mojiretsu, fBody).Width)/2;
+						e.Graphics.DrawString( mojiretsu, fBody, Brushes.Black, x, y);	// 系統希望系統
 					}
 					for ( int i=0; i<3; i++ )
 					{
@@ -560,17 +560,17 @@ namespace MinoVel
 							enkei += kensu[n, j];
 						}
 						mojiretsu = enkei.ToString().PadLeft(3);
-						x = l + chousa*(i+12) + (chousa - e.Graphics.MeasureString(mojiretsu, fTitle).Width)/2;
-						e.Graphics.DrawString( mojiretsu, fTitle, Brushes.Black, x, y);	// 系統集計
+						x = l + cellW*(i+12) + (cellW - e.Graphics.MeasureString(mojiretsu, fBody).Width)/2;
+						e.Graphics.DrawString( mojiretsu, fBody, Brushes.Black, x, y);	// 系統集計
 					}
 					mojiretsu = "0";
-					x = l + chousa*7 + (chousa-e.Graphics.MeasureString(mojiretsu, fTitle).Width)/2;
-					y = t + d*23 + (d-e.Graphics.MeasureString(mojiretsu, fTitle).Height)/2;
-					e.Graphics.DrawString( mojiretsu, fTitle, Brushes.Black, x, y);	// 系統ID
+					x = l + cellW*7 + (cellW-e.Graphics.MeasureString(mojiretsu, fBody).Width)/2;
+					y = t + d*23 + (d-e.Graphics.MeasureString(mojiretsu, fBody).Height)/2;
+					e.Graphics.DrawString( mojiretsu, fBody, Brushes.Black, x, y);	// 系統ID
 					mojiretsu = "未定";
-					x = l + chousa*8 + 5;
-					y = t + d*23 + (d-e.Graphics.MeasureString(mojiretsu, fTitle).Height)/2;
-					e.Graphics.DrawString( mojiretsu, fTitle, Brushes.Black, x, y);	// 系統名称
+					x = l + cellW*8 + 5;
+					y = t + d*23 + (d-e.Graphics.MeasureString(mojiretsu, fBody).Height)/2;
+					e.Graphics.DrawString( mojiretsu, fBody, Brushes.Black, x, y);	// 系統名称
 
 					for ( int i=0; i<3; i++ )
 					{
@@ -584,8 +584,8 @@ namespace MinoVel
 							}
 						}
 						mojiretsu = kensu[n, i].ToString().PadLeft(3);
-						x = l + chousa*(i+9) + (chousa - e.Graphics.MeasureString(mojiretsu, fTitle).Width)/2;
-						e.Graphics.DrawString( mojiretsu, fTitle, Brushes.Black, x, y);	// 系統希望系統
+						x = l + cellW*(i+9) + (cellW - e.Graphics.MeasureString(mojiretsu, fBody).Width)/2;
+						e.Graphics.DrawString( mojiretsu, fBody, Brushes.Black, x, y);	// 系統希望系統
 					}
 					for ( int i=0; i<3; i++ )
 					{
@@ -595,15 +595,15 @@ namespace MinoVel
 							enkei += kensu[n, j];
 						}
 						mojiretsu = enkei.ToString().PadLeft(3);
-						x = l + chousa*(i+12) + (chousa - e.Graphics.MeasureString(mojiretsu, fTitle).Width)/2;
-						e.Graphics.DrawString( mojiretsu, fTitle, Brushes.Black, x, y);	// 系統集計
+						x = l + cellW*(i+12) + (cellW - e.Graphics.MeasureString(mojiretsu, fBody).Width)/2;
+						e.Graphics.DrawString( mojiretsu, fBody, Brushes.Black, x, y);	// 系統集計
 					}
 				}
 			}
 
 			// 印刷日時
 			mojiretsu = String.Format("{0:f}", DateTime.Now);
-			x = l + chousa*6 - e.Graphics.MeasureString(mojiretsu, fDate).Width;
+			x = l + cellW*6 - e.Graphics.MeasureString(mojiretsu, fDate).Width;
 			y = t + d*47 + (d-e.Graphics.MeasureString(mojiretsu, fDate).Height)/2;
 			e.Graphics.DrawString( mojiretsu, fDate, Brushes.Black, x, y);
 
@@ -614,54 +614,54 @@ namespace MinoVel
 			// unshifted origin.
 			l -= 3.0F;
 			t -= 3.0F;
-			e.Graphics.DrawRectangle( pen, l, t+d, chousa*6, d*46);							// 全枠
-			e.Graphics.DrawRectangle( pen, l+chousa*7, t+d, chousa*8, d*23);				// 系統全枠
-			e.Graphics.DrawLine( pen, l, t+d*2, l+chousa*6, t+d*2);							// 明細と希望系統
+			e.Graphics.DrawRectangle( pen, l, t+d, cellW*6, d*46);							// 全枠
+			e.Graphics.DrawRectangle( pen, l+cellW*7, t+d, cellW*8, d*23);				// 系統全枠
+			e.Graphics.DrawLine( pen, l, t+d*2, l+cellW*6, t+d*2);							// 明細と希望系統
 			for ( int i=0; i<2; i++ )
 			{
-				e.Graphics.DrawLine( pen, l+chousa*(i*3 + 9), t+d, l+chousa*(i*3 + 9), t+d*24);	// 系統希望数・系統集計と申請家庭数
-				e.Graphics.DrawLine( pen, l+chousa*7, t+d*(i*20 + 2), l+chousa*15, t+d*(i*20 + 2));	// 系統明細と系統一覧
+				e.Graphics.DrawLine( pen, l+cellW*(i*3 + 9), t+d, l+cellW*(i*3 + 9), t+d*24);	// 系統希望数・系統集計と申請家庭数
+				e.Graphics.DrawLine( pen, l+cellW*7, t+d*(i*20 + 2), l+cellW*15, t+d*(i*20 + 2));	// 系統明細と系統一覧
 			}
 			pen.Width = 1.0F;
 			for ( int i=0; i<8; i++ )
 			{
-				e.Graphics.DrawLine( pen, l, t+d*(i*5 + 7), l+chousa*6, t+d*(i*5 + 7));		// 5行ごとの横線
+				e.Graphics.DrawLine( pen, l, t+d*(i*5 + 7), l+cellW*6, t+d*(i*5 + 7));		// 5行ごとの横線
 			}
-			e.Graphics.DrawLine( pen, l+chousa, t+d, l+chousa, t+d*47);						// ID列左側の太枠線
+			e.Graphics.DrawLine( pen, l+cellW, t+d, l+cellW, t+d*47);						// ID列左側の太枠線
 			for ( int i=0; i<3; i++ )
 			{
-				e.Graphics.DrawLine( pen, l+chousa*(i+3), t+d, l+chousa*(i+3), t+d*47);		// 希望系統列左側の太枠線
-				e.Graphics.DrawLine( pen, l+chousa*7, t+d*(i*5 + 7), l+chousa*15, t+d*(i*5 + 7));	// 系統5行ごとの横線
+				e.Graphics.DrawLine( pen, l+cellW*(i+3), t+d, l+cellW*(i+3), t+d*47);		// 希望系統列左側の太枠線
+				e.Graphics.DrawLine( pen, l+cellW*7, t+d*(i*5 + 7), l+cellW*15, t+d*(i*5 + 7));	// 系統5行ごとの横線
 			}
 			for ( int j=0; j<2; j++ )
 			{
 				for ( int i=0; i<2; i++ )
 				{
-					e.Graphics.DrawLine( pen, l+chousa*(j*3 + i + 10), t+d, l+chousa*(j*3 + i + 10), t+d*24);	// 系統希望数・系統集計の左側の太枠線
+					e.Graphics.DrawLine( pen, l+cellW*(j*3 + i + 10), t+d, l+cellW*(j*3 + i + 10), t+d*24);	// 系統希望数・系統集計の左側の太枠線
 				}
 			}
-			e.Graphics.DrawLine( pen, l+chousa*8, t+d, l+chousa*8, t+d*24);					// 系統ID列左側の太枠線
-			e.Graphics.DrawLine( pen, l+chousa*7, t+d*23, l+chousa*15, t+d*23);				// 系統名称下部の太枠線
+			e.Graphics.DrawLine( pen, l+cellW*8, t+d, l+cellW*8, t+d*24);					// 系統ID列左側の太枠線
+			e.Graphics.DrawLine( pen, l+cellW*7, t+d*23, l+cellW*15, t+d*23);				// 系統名称下部の太枠線
 			pen.DashStyle = System.Drawing.Drawing2D.DashStyle.Dot;							// 点線の種類
 			for ( int i=0; i<9; i++ )
 			{
 				for ( int j=0; j<4; j++ )
 				{
-					e.Graphics.DrawLine( pen, l, t+d*(i*5 + j + 3), l+chousa*6, t+d*(i*5 + j + 3));	// 横線
+					e.Graphics.DrawLine( pen, l, t+d*(i*5 + j + 3), l+cellW*6, t+d*(i*5 + j + 3));	// 横線
 				}
 			}
 			for ( int j=0; j<4; j++ )
 			{
 				for ( int i=0; i<4; i++ )
 				{
-					e.Graphics.DrawLine( pen, l+chousa*7, t+d*(j*5 + i + 3), l+chousa*15, t+d*(j*5 + i + 3));	// 系統横線
+					e.Graphics.DrawLine( pen, l+cellW*7, t+d*(j*5 + i + 3), l+cellW*15, t+d*(j*5 + i + 3));	// 系統横線
 				}
 			}
 
 			pen.Dispose();
-			fTitle.Dispose();
+			fBody.Dispose();
 			fText.Dispose();
-			fStudent.Dispose();
+			fTitle.Dispose();
 			fLabel.Dispose();
 			fDate.Dispose();
 
