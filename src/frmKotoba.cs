@@ -20,7 +20,7 @@ namespace MinoVel
         /// evaluation, 2 is on hold, 3 is on leave, 4 is withdrawn, 5 is transferred, and 9 marks a
         /// row with no student.
         /// </summary>
-        int[,] _SogoKiso = new int[45, 3];
+        int[,] _KotobaKiso = new int[45, 3];
         /// <summary>
         /// The three evaluation grids in term order, so tab index minus 1 selects the grid for that
         /// term.
@@ -133,11 +133,11 @@ namespace MinoVel
                         Kekka[0] += this._Doc.GetKotobaKekka(this._KamokuId, j, i);
                         ShutokuTanniSu[0, i] += this._Doc.GetKotobaKekka(this._KamokuId, j, i);
 
-                        this._SogoKiso[j, i] = this._Doc.GetKotobaHyokaKiso(this._KamokuId, j, i);
+                        this._KotobaKiso[j, i] = this._Doc.GetKotobaHyokaKiso(this._KamokuId, j, i);
                         rg = flxKotobaHyoka[i].GetCellRange(j + 1, 2);
                         // Background colour follows the status. Only status 1 loads the stored
                         // evaluation text, so other statuses show an empty cell.
-                        switch (this._SogoKiso[j, i])
+                        switch (this._KotobaKiso[j, i])
                         {
                             case 0:
                                 rg.Style = this.flxKotobaHyoka[i].Styles["CustomHoryu"];
@@ -173,7 +173,7 @@ namespace MinoVel
                     {
                         // Status 9 is above every button threshold, so the status buttons and
                         // BeforeEdit leave empty rows untouched.
-                        this._SogoKiso[j, i] = 9;
+                        this._KotobaKiso[j, i] = 9;
 
                         rg = this.flxKotobaKekka.GetCellRange(j + 1, i + 3);
                         rg.Style = this.flxKotobaKekka.Styles["CustomHoka"];
@@ -223,7 +223,7 @@ namespace MinoVel
                 for (i = 0; i < 45; i++)
                 {
                     this._Doc.SetKotobaKekka(this._KamokuId, i, j, Convert.ToInt32(this.flxKotobaKekka[i + 1, j + 3]));
-                    this._Doc.SetKotobaHyoka(this._KamokuId, i, j, this._SogoKiso[i, j], Convert.ToString(this.flxKotobaHyoka[j][i + 1, 2]));
+                    this._Doc.SetKotobaHyoka(this._KamokuId, i, j, this._KotobaKiso[i, j], Convert.ToString(this.flxKotobaHyoka[j][i + 1, 2]));
                 }
             }
         }
@@ -355,7 +355,7 @@ namespace MinoVel
                     // Column 1 is the name. Status 1 is counted only for rows with a student.
                     if (this.flxKotobaHyoka[this.tabKotoba.SelectedIndex - 1][i + 1, 1] != null)
                     {
-                        if (this._SogoKiso[i, this.tabKotoba.SelectedIndex - 1] == 1)
+                        if (this._KotobaKiso[i, this.tabKotoba.SelectedIndex - 1] == 1)
                         {
                             ShutokuTanni++;
                         }
@@ -430,12 +430,12 @@ namespace MinoVel
 
                         // Rebuilds the row total in column 2 from the three term columns. Null
                         // cells convert to 0.
-                        int SagokuTanni = 0;
+                        int KekkaGokei = 0;
                         for (int i = 0; i < 3; i++)
                         {
-                            SagokuTanni += Convert.ToInt32(f[e.Row, i + 3]);
+                            KekkaGokei += Convert.ToInt32(f[e.Row, i + 3]);
                         }
-                        f[e.Row, 2] = SagokuTanni;
+                        f[e.Row, 2] = KekkaGokei;
 
                         if (this._PasteFlag == false)
                         {
@@ -462,26 +462,26 @@ namespace MinoVel
             {
                 if (f[e.Row, 1] != null)
                 {
-                    if (this._SogoKiso[e.Row - 1, this.tabKotoba.SelectedIndex - 1] < 2)
+                    if (this._KotobaKiso[e.Row - 1, this.tabKotoba.SelectedIndex - 1] < 2)
                     {
                         this._DrawFlag = false;
 
                         if (f[e.Row, e.Col] == null)
                         {
-                            this._SogoKiso[e.Row - 1, this.tabKotoba.SelectedIndex - 1] = 0;
+                            this._KotobaKiso[e.Row - 1, this.tabKotoba.SelectedIndex - 1] = 0;
                         }
                         else if (f[e.Row, e.Col].ToString() == "")
                         {
-                            this._SogoKiso[e.Row - 1, this.tabKotoba.SelectedIndex - 1] = 0;
+                            this._KotobaKiso[e.Row - 1, this.tabKotoba.SelectedIndex - 1] = 0;
                         }
                         else
                         {
-                            this._SogoKiso[e.Row - 1, this.tabKotoba.SelectedIndex - 1] = 1;
+                            this._KotobaKiso[e.Row - 1, this.tabKotoba.SelectedIndex - 1] = 1;
                         }
                         this._DrawFlag = true;
 
                         CellRange rg = f.GetCellRange(e.Row, e.Col);
-                        switch (this._SogoKiso[e.Row - 1, this.tabKotoba.SelectedIndex - 1])
+                        switch (this._KotobaKiso[e.Row - 1, this.tabKotoba.SelectedIndex - 1])
                         {
                             case 0:
                                 rg.Style = f.Styles["CustomHoryu"];
@@ -693,8 +693,8 @@ namespace MinoVel
             e.Graphics.DrawString(s, fHead, Brushes.Black, x, y);
 
             int[] Shutoku = new int[3];
-            int Suikei2 = 0;
-            int Suikei3 = 0;
+            int KekkaGokei = 0;
+            int Ninzu = 0;
             for (int i = 0; i < 45; i++)
             {
                 s = Convert.ToString(this._Doc.Kumi * 100 + i + 101);
@@ -706,10 +706,10 @@ namespace MinoVel
                 // averages.
                 if (!string.IsNullOrEmpty(_Doc.GetStudentName(i)))
                 {
-                    // Suikei3 counts the students, so it is the divisor for the averages. Suikei2
+                    // Ninzu counts the students, so it is the divisor for the averages. KekkaGokei
                     // is the per-row total, reset for each student.
-                    Suikei3++;
-                    Suikei2 = 0;
+                    Ninzu++;
+                    KekkaGokei = 0;
 
                     s = this._Doc.GetStudentName(i);
                     x = left + cellW + 5;
@@ -721,18 +721,18 @@ namespace MinoVel
                         x = left + cellW * (j + 3) + (cellW - e.Graphics.MeasureString(s, fBody).Width) / 2;
                         e.Graphics.DrawString(s, fBody, Brushes.Black, x, y);
 
-                        Suikei2 += Convert.ToInt32(this.flxKotobaKekka[i + 1, j + 3]);
+                        KekkaGokei += Convert.ToInt32(this.flxKotobaKekka[i + 1, j + 3]);
 
                         Shutoku[j] += Convert.ToInt32(this.flxKotobaKekka[i + 1, j + 3]);
                     }
 
-                    s = Suikei2.ToString().PadLeft(5);
+                    s = KekkaGokei.ToString().PadLeft(5);
                     x = left + cellW * 6 + (cellW - e.Graphics.MeasureString(s, fBody).Width) / 2;
                     e.Graphics.DrawString(s, fBody, Brushes.Black, x, y);
 
                     // Status 1 prints the text. Statuses 2 to 5 print a fixed word, and 0 prints
                     // blank.
-                    switch (this._SogoKiso[i, this.printGakki])
+                    switch (this._KotobaKiso[i, this.printGakki])
                     {
                         case 0:
                             s = "";
@@ -762,9 +762,9 @@ namespace MinoVel
             }
 
             // The guard avoids dividing by zero when the class has no students.
-            if (Suikei3 > 0)
+            if (Ninzu > 0)
             {
-                Suikei2 = 0;
+                KekkaGokei = 0;
                 for (int i = 0; i < this.printGakki + 1; i++)
                 {
                     s = Shutoku[i].ToString().PadLeft(5);
@@ -772,20 +772,20 @@ namespace MinoVel
                     y = top + cellH * 47 + (cellH - e.Graphics.MeasureString(s, fBody).Height) / 2;
                     e.Graphics.DrawString(s, fBody, Brushes.Black, x, y);
 
-                    Suikei2 += Shutoku[i];
+                    KekkaGokei += Shutoku[i];
 
                     // Average per student, to one decimal place. For example, 37 absences over 30
                     // students prints "  1.2".
-                    s = string.Format("{0:0.0}", (double)Shutoku[i] / Suikei3).PadLeft(5);
+                    s = string.Format("{0:0.0}", (double)Shutoku[i] / Ninzu).PadLeft(5);
                     y = top + cellH * 48 + (cellH - e.Graphics.MeasureString(s, fBody).Height) / 2;
                     e.Graphics.DrawString(s, fBody, Brushes.Black, x, y);
                 }
-                s = Suikei2.ToString().PadLeft(5);
+                s = KekkaGokei.ToString().PadLeft(5);
                 x = left + cellW * 6 + (cellW - e.Graphics.MeasureString(s, fBody).Width) / 2;
                 y = top + cellH * 47 + (cellH - e.Graphics.MeasureString(s, fBody).Height) / 2;
                 e.Graphics.DrawString(s, fBody, Brushes.Black, x, y);
 
-                s = string.Format("{0:0.0}", (double)Suikei2 / Suikei3).PadLeft(5);
+                s = string.Format("{0:0.0}", (double)KekkaGokei / Ninzu).PadLeft(5);
                 y = top + cellH * 48 + (cellH - e.Graphics.MeasureString(s, fBody).Height) / 2;
                 e.Graphics.DrawString(s, fBody, Brushes.Black, x, y);
             }
@@ -865,7 +865,7 @@ namespace MinoVel
                 {
                     if (this.tabKotoba.SelectedIndex > 0)
                     {
-                        if (this._SogoKiso[e.Row - 1, this.tabKotoba.SelectedIndex - 1] > 1)
+                        if (this._KotobaKiso[e.Row - 1, this.tabKotoba.SelectedIndex - 1] > 1)
                         {
                             e.Cancel = true;
                         }
@@ -1035,13 +1035,13 @@ namespace MinoVel
             C1FlexGrid fGrid = this.flxKotobaHyoka[this.tabKotoba.SelectedIndex - 1];
             int GakushuRow = fGrid.Row - 1;
             int gakki = this.tabKotoba.SelectedIndex - 1;
-            if (this._SogoKiso[GakushuRow, gakki] < 6)
+            if (this._KotobaKiso[GakushuRow, gakki] < 6)
             {
                 CellRange rg = fGrid.GetCellRange(fGrid.Row, fGrid.Col);
-                if (this._SogoKiso[GakushuRow, gakki] == 5)
+                if (this._KotobaKiso[GakushuRow, gakki] == 5)
                 {
                     rg.Style = fGrid.Styles["CustomHoryu"];
-                    this._SogoKiso[GakushuRow, gakki] = 0;
+                    this._KotobaKiso[GakushuRow, gakki] = 0;
                 }
                 else
                 {
@@ -1052,7 +1052,7 @@ namespace MinoVel
                     fGrid[fGrid.Row, fGrid.Col] = null;
                     this._DrawFlag = true;
 
-                    this._SogoKiso[GakushuRow, gakki] = 5;
+                    this._KotobaKiso[GakushuRow, gakki] = 5;
                 }
                 if (fGrid.Row + 1 < fGrid.Rows.Count)
                 {
@@ -1072,13 +1072,13 @@ namespace MinoVel
             C1FlexGrid fGrid = this.flxKotobaHyoka[this.tabKotoba.SelectedIndex - 1];
             int GakushuRow = fGrid.Row - 1;
             int gakki = this.tabKotoba.SelectedIndex - 1;
-            if (this._SogoKiso[GakushuRow, gakki] < 5)
+            if (this._KotobaKiso[GakushuRow, gakki] < 5)
             {
                 CellRange rg = fGrid.GetCellRange(fGrid.Row, fGrid.Col);
-                if (this._SogoKiso[GakushuRow, gakki] == 4)
+                if (this._KotobaKiso[GakushuRow, gakki] == 4)
                 {
                     rg.Style = fGrid.Styles["CustomHoryu"];
-                    this._SogoKiso[GakushuRow, gakki] = 0;
+                    this._KotobaKiso[GakushuRow, gakki] = 0;
                 }
                 else
                 {
@@ -1087,7 +1087,7 @@ namespace MinoVel
                     fGrid[fGrid.Row, fGrid.Col] = null;
                     this._DrawFlag = true;
 
-                    this._SogoKiso[GakushuRow, gakki] = 4;
+                    this._KotobaKiso[GakushuRow, gakki] = 4;
                 }
                 if (fGrid.Row + 1 < fGrid.Rows.Count)
                 {
@@ -1106,13 +1106,13 @@ namespace MinoVel
             C1FlexGrid fGrid = this.flxKotobaHyoka[this.tabKotoba.SelectedIndex - 1];
             int GakushuRow = fGrid.Row - 1;
             int gakki = this.tabKotoba.SelectedIndex - 1;
-            if (this._SogoKiso[GakushuRow, gakki] < 4)
+            if (this._KotobaKiso[GakushuRow, gakki] < 4)
             {
                 CellRange rg = fGrid.GetCellRange(fGrid.Row, fGrid.Col);
-                if (this._SogoKiso[GakushuRow, gakki] == 3)
+                if (this._KotobaKiso[GakushuRow, gakki] == 3)
                 {
                     rg.Style = fGrid.Styles["CustomHoryu"];
-                    this._SogoKiso[GakushuRow, gakki] = 0;
+                    this._KotobaKiso[GakushuRow, gakki] = 0;
                 }
                 else
                 {
@@ -1121,7 +1121,7 @@ namespace MinoVel
                     fGrid[fGrid.Row, fGrid.Col] = null;
                     this._DrawFlag = true;
 
-                    this._SogoKiso[GakushuRow, gakki] = 3;
+                    this._KotobaKiso[GakushuRow, gakki] = 3;
                 }
                 if (fGrid.Row + 1 < fGrid.Rows.Count)
                 {
@@ -1141,13 +1141,13 @@ namespace MinoVel
             C1FlexGrid fGrid = this.flxKotobaHyoka[this.tabKotoba.SelectedIndex - 1];
             int GakushuRow = fGrid.Row - 1;
             int gakki = this.tabKotoba.SelectedIndex - 1;
-            if (this._SogoKiso[GakushuRow, gakki] < 3)
+            if (this._KotobaKiso[GakushuRow, gakki] < 3)
             {
                 CellRange myRg = fGrid.GetCellRange(fGrid.Row, fGrid.Col);
-                if (this._SogoKiso[GakushuRow, gakki] == 2)
+                if (this._KotobaKiso[GakushuRow, gakki] == 2)
                 {
                     myRg.Style = fGrid.Styles["CustomHoryu"];
-                    this._SogoKiso[GakushuRow, gakki] = 0;
+                    this._KotobaKiso[GakushuRow, gakki] = 0;
                 }
                 else
                 {
@@ -1156,7 +1156,7 @@ namespace MinoVel
                     fGrid[fGrid.Row, fGrid.Col] = null;
                     this._DrawFlag = true;
 
-                    this._SogoKiso[GakushuRow, gakki] = 2;
+                    this._KotobaKiso[GakushuRow, gakki] = 2;
                 }
                 if (fGrid.Row + 1 < fGrid.Rows.Count)
                 {

@@ -46,7 +46,7 @@ namespace MinoVel.Tests
                 grid[5, 2] = "発表が的確。";
                 grid[7, 2] = "字が丁寧。";
                 CopyAndPastePastTheEmptySlot(form, grid, 2);
-                Assert.Equal(1, Helpers.Get<int[,]>(form, "_SogoKiso")[6, 0]);
+                Assert.Equal(1, Helpers.Get<int[,]>(form, "_KotobaKiso")[6, 0]);
             }
         }
 

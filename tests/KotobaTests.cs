@@ -14,7 +14,7 @@ namespace MinoVel.Tests
 
         static int[,] Kiso(Form form)
         {
-            return Helpers.Get<int[,]>(form, "_SogoKiso");
+            return Helpers.Get<int[,]>(form, "_KotobaKiso");
         }
 
         [Fact]
