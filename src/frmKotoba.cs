@@ -126,11 +126,11 @@ namespace MinoVel
                     this.flxKotobaHyoka2[j + 1, 1] = this._Doc.GetStudentName(j);
                     this.flxKotobaHyoka3[j + 1, 1] = this._Doc.GetStudentName(j);
 
-                    int[] Kekka = { 0, 0, 0 };
+                    int Kekka = 0;
                     for (i = 0; i < 3; i++)
                     {
                         this.flxKotobaKekka[j + 1, i + 3] = this._Doc.GetKotobaKekka(this._KamokuId, j, i);
-                        Kekka[0] += this._Doc.GetKotobaKekka(this._KamokuId, j, i);
+                        Kekka += this._Doc.GetKotobaKekka(this._KamokuId, j, i);
                         ShutokuTanniSu[0, i] += this._Doc.GetKotobaKekka(this._KamokuId, j, i);
 
                         this._KotobaKiso[j, i] = this._Doc.GetKotobaHyokaKiso(this._KamokuId, j, i);
@@ -165,7 +165,7 @@ namespace MinoVel
                         }
                     }
                     // Column 2 of the absence grid is the sum of the three term columns 3 to 5.
-                    this.flxKotobaKekka[j + 1, 2] = Kekka[0];
+                    this.flxKotobaKekka[j + 1, 2] = Kekka;
                 }
                 else
                 {
