@@ -498,7 +498,7 @@ namespace MinoVel
                             case 4:
                                 rg.Style = f.Styles["CustomTaigaku"];
                                 break;
-                            case 6:
+                            case 5:
                                 rg.Style = f.Styles["CustomTengaku"];
                                 break;
                             default:
