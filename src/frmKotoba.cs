@@ -537,18 +537,18 @@ namespace MinoVel
         /// </summary>
         void OnFilePreview()
         {
-            int myGakki;
+            int gakki;
 
             if (this.tabKotoba.SelectedIndex == 0)
             {
-                myGakki = this.flxKotobaKekka.Col - 3;
+                gakki = this.flxKotobaKekka.Col - 3;
             }
             else
             {
-                myGakki = this.tabKotoba.SelectedIndex - 1;
+                gakki = this.tabKotoba.SelectedIndex - 1;
             }
 
-            using (frmPrintKotoba f = new frmPrintKotoba(this._Doc.GetKotobaName(this._KamokuId, false), myGakki, false))
+            using (frmPrintKotoba f = new frmPrintKotoba(this._Doc.GetKotobaName(this._KamokuId, false), gakki, false))
             {
                 if (f.ShowDialog(this) == DialogResult.OK)
                 {
@@ -1143,15 +1143,15 @@ namespace MinoVel
             int gakki = this.tabKotoba.SelectedIndex - 1;
             if (this._KotobaKiso[GakushuRow, gakki] < 3)
             {
-                CellRange myRg = fGrid.GetCellRange(fGrid.Row, fGrid.Col);
+                CellRange rg = fGrid.GetCellRange(fGrid.Row, fGrid.Col);
                 if (this._KotobaKiso[GakushuRow, gakki] == 2)
                 {
-                    myRg.Style = fGrid.Styles["CustomHoryu"];
+                    rg.Style = fGrid.Styles["CustomHoryu"];
                     this._KotobaKiso[GakushuRow, gakki] = 0;
                 }
                 else
                 {
-                    myRg.Style = fGrid.Styles["CustomKekka"];
+                    rg.Style = fGrid.Styles["CustomKekka"];
                     this._DrawFlag = false;
                     fGrid[fGrid.Row, fGrid.Col] = null;
                     this._DrawFlag = true;
